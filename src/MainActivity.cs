@@ -54,11 +54,13 @@ namespace Live_Mobile
                 return;
             }
 
-            // With no history and no login page, the back press does nothing, because base is
-            // never called.
             if (mWebView.CanGoBack())
             {
                 mWebView.GoBack();
+            }
+            else
+            {
+                base.OnBackPressed();
             }
         }
     }
