@@ -39,6 +39,7 @@ namespace Live_Mobile
             mWebView.ClearFormData();
 
             mWebView.Settings.JavaScriptEnabled = true;
+            mWebView.SetWebViewClient(new WebViewClient());
             mWebView.LoadUrl("https://live.portal.example");
 
         }

@@ -11,14 +11,14 @@ namespace Android.App
     }
 }
 
-namespace Android.Content.PM { [Flags] public enum ConfigChanges { Keyboard = 1, KeyboardHidden = 2, Orientation = 4, ScreenSize = 8 } }
+namespace Android.Content.PM { public enum ConfigChanges { Keyboard = 1, KeyboardHidden = 2, Orientation = 4, ScreenSize = 8 } }
 namespace Android.OS { public class Bundle { } }
 namespace Android.Views { } namespace Android.Widget { } namespace Android.Net { } namespace Android.Locations { }
 namespace Android.Provider { } namespace Android.Text.Util { } namespace Java.Interop { } namespace Java.Security { }
 
 namespace Android.Webkit
 {
-    public class WebSettings { public bool JavaScriptEnabled; }
+    public class WebSettings { public bool JavaScriptEnabled; } public class WebViewClient { }
 
     public class WebView
     {
@@ -30,6 +30,7 @@ namespace Android.Webkit
         public void GoBack() => urls.RemoveAt(urls.Count - 1);
         public void ClearCache(bool includeDiskFiles) { }
         public void ClearFormData() { }
+        public WebViewClient Client; public void SetWebViewClient(WebViewClient client) => Client = client;
     }
 }
 
@@ -37,13 +38,13 @@ namespace Android.Support.V7.App
 {
     public class AppCompatActivity
     {
-        private readonly Dictionary<int, object> views = new();
+        private object view;
         public bool IsFinishing;
         protected virtual void OnCreate(OS.Bundle savedInstanceState) { }
         public virtual void OnBackPressed() => Finish();
         public void Finish() => IsFinishing = true;
         public void SetContentView(int layoutResID) { }
-        public T FindViewById<T>(int id) where T : new() => (T)(views.TryGetValue(id, out var view) ? view : views[id] = new T());
+        public T FindViewById<T>(int id) where T : new() => (T)(view ??= new T());
 
         public static void Main(string[] args)
         {
@@ -53,7 +54,7 @@ namespace Android.Support.V7.App
             foreach (var step in args)
             {
                 if (step == "back") activity.OnBackPressed();
-                else webView.LoadUrl(step);
+                else if (webView.Client != null) webView.LoadUrl(step);
             }
             Console.WriteLine(activity.IsFinishing ? "closed" : webView.Url);
         }
